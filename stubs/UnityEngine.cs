@@ -41,7 +41,6 @@ namespace UnityEngine {
 		public T AddComponent<T> () where T : Component, new() {
 			T c = new T();
 			c.gameObject = this;
-			c.name = name;
 			components.Add(c);
 			return c;
 		}
