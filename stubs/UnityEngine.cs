@@ -69,11 +69,7 @@ namespace UnityEngine {
 		public bool SendMessage (string method) {
 			bool found = false;
 			foreach (Component c in components.ToArray()) {
-				MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-				if (c is MonoBehaviour && m != null) {
-					m.Invoke(c, null);
-					found = true;
-				}
+				if (c is MonoBehaviour script && script.Call(method)) found = true;
 			}
 			return found;
 		}
@@ -105,6 +101,13 @@ namespace UnityEngine {
 
 		static List<Repeat> repeats = new List<Repeat>();
 
+		// Calls the named method, private ones too, on this script; false when it has none
+		internal bool Call (string method) {
+			MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+			if (m != null) m.Invoke(this, null);
+			return m != null;
+		}
+
 		public void InvokeRepeating (string methodName, float time, float repeatRate) {
 			repeats.Add(new Repeat { script = this, method = methodName, due = Time.time + time, period = repeatRate });
 		}
@@ -119,7 +122,7 @@ namespace UnityEngine {
 				}
 				if (next == null) return;
 				next.due += next.period;
-				next.script.gameObject.SendMessage(next.method);
+				next.script.Call(next.method);
 			}
 		}
 	}
