@@ -389,7 +389,8 @@ public class Customer : MonoBehaviour {
 		// passes the check below, which makes a special guest a 1-in-200 (0.5%) event. The other
 		// 199 of 200 rolls give an ordinary person.
 		randomNo = Random.Range (1, 201);
-		randomGenderNo = Random.Range (1, 2);
+		// The upper bound is excluded, so this gives 1 or 2: 1 for the male lists, 2 for the female.
+		randomGenderNo = Random.Range (1, 3);
 		// The upper bound is excluded, so this gives 1 to 80. That matches the 80 male sprite
 		// pairs, and each value has exactly one branch below.
 		randomPersonNo = Random.Range (1, 81);

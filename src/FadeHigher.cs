@@ -19,7 +19,7 @@ public class FadeHigher : MonoBehaviour {
 		{
 			if(transform.position.y<-0.5f)
 			{
-				myRenderer.color = new Color(myRenderer.color.r, myRenderer.color.g, myRenderer.color.b, (transform.position.y+1*fadeMod));
+				myRenderer.color = new Color(myRenderer.color.r, myRenderer.color.g, myRenderer.color.b, ((transform.position.y+1)*fadeMod));
 			}
 			
 			if(transform.position.y>= -0.5f)

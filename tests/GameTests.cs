@@ -13,19 +13,22 @@ public class GameTests {
 		director = Host.Get<Director>("Director");
 	}
 
-	string MaleName (int n) {
-		return (string)typeof(Customer).GetField("randomMaleName" + n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customer);
+	string Name (string list, int n) {
+		return (string)typeof(Customer).GetField("random" + list + "Name" + n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customer);
 	}
 
 	[Fact]
 	public void ChangeCustomerRollsANameAndAMatchingSpritePair () {
-		bool guestCame = false;
+		bool guestCame = false, womanCame = false;
 		for (int i = 0; i < 10000; i++) {
 			Host.Send("Customer", "ChangeCustomer");
 			string frameA = customer.selectedSprite01.name;
 			Assert.Equal(customer.nameText1TextObject.text, customer.nameText2TextObject.text);
-			if (customer.isRandomPerson) {
-				Assert.Equal(MaleName(customer.randomNameNo), customer.nameText1TextObject.text);
+			if (customer.isRandomPerson && customer.randomGenderNo == 2) {
+				womanCame = true;
+				Assert.Equal(Name("Female", customer.randomNameNo), customer.nameText1TextObject.text);
+			} else if (customer.isRandomPerson) {
+				Assert.Equal(Name("Male", customer.randomNameNo), customer.nameText1TextObject.text);
 				Assert.Equal("randomMale" + customer.randomPersonNo + "A", frameA);
 				Assert.Equal("randomMale" + customer.randomPersonNo + "B", customer.selectedSprite02.name);
 			} else {
@@ -34,7 +37,7 @@ public class GameTests {
 				Assert.Equal(frameA.Replace("Sprite1", "Sprite2"), customer.selectedSprite02.name);
 			}
 		}
-		Assert.True(guestCame);
+		Assert.True(guestCame && womanCame);
 		customer.namesOn = false;
 		string name = customer.nameText1TextObject.text;
 		for (int i = 0; i < 20; i++) Host.Send("Customer", "ChangeCustomer");
@@ -99,9 +102,9 @@ public class GameTests {
 		FadeHigher fade = Host.Get<FadeHigher>("Fade");
 		fade.fadeMod = 2;
 		fade.fadeMod2 = 0.5f;
-		fade.transform.position = new Vector3(0, -1, 0);
+		fade.transform.position = new Vector3(0, -0.75f, 0);
 		Program.Wait(0.05f);
-		Assert.Equal(1, fade.myRenderer.color.a, 3);
+		Assert.Equal(0.5f, fade.myRenderer.color.a, 3);
 		fade.transform.position = new Vector3(0, -0.5f, 0);
 		Program.Wait(0.05f);
 		Assert.Equal(2.25f, fade.myRenderer.color.a, 3);
